@@ -49,5 +49,10 @@ save_comma()
 check "culture switch" grep -q '"Column1":3.5,' <<< "$(save_comma fr-FR)"
 check "unknown culture falls back to en-CA" grep -q '"Column1":null,' <<< "$(save_comma xx-bogus)"
 
+check "home page" grep -qz 'Welcome to ASP.NET MVC!.*href="/Home/About".*href="/Test"' <<< "$(curl -s $base/)"
+check "about page" grep -q '<h2>About</h2>' <<< "$(curl -s $base/Home/About)"
+# The grid's JSON is refused to a GET, so HandleErrorAttribute shows the Error view.
+check "error view" grep -q 'an error occurred while processing' <<< "$(curl -s $base/Test/Index_AjaxSelect)"
+
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
