@@ -49,6 +49,9 @@ save_comma()
 check "culture switch" grep -q '"Column1":3.5,' <<< "$(save_comma fr-FR)"
 check "unknown culture falls back to en-CA" grep -q '"Column1":null,' <<< "$(save_comma xx-bogus)"
 
+page=$(curl -s -L -b $jar -c $jar "$base/Test/SwitchCulture?culture=fr-FR")
+check "grid page" grep -qz 'separator = ",".*"/Test/Index_AjaxEdit".*"/Test/Index_AjaxSelect"' <<< "$page"
+
 check "home page" grep -qz 'Welcome to ASP.NET MVC!.*href="/Home/About".*href="/Test"' <<< "$(curl -s $base/)"
 check "about page" grep -q '<h2>About</h2>' <<< "$(curl -s $base/Home/About)"
 # The grid's JSON is refused to a GET, so HandleErrorAttribute shows the Error view.
