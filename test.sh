@@ -9,6 +9,7 @@ base=http://127.0.0.1:8080
 # The first start may install the Debian packages; nginx answers 502 until the FastCGI server is up.
 for i in $(seq 900)
 do
+    kill -0 $site || break
     case $(curl -s -o /dev/null -w '%{http_code}' $base/) in
         000|502) sleep 1 ;;
         *) break ;;
